@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+public class trafficControl : MonoBehaviour {
+
+	public GameObject       levelfaild;
+
+	public AudioClip        hornSound;                 // Audio variable: holds a horn sound.
+	public AudioSource      hornSoundPlayer;                 // Audio variable: plays the horn sound.
+	public void OnCollisionEnter(Collision colllision)
+	{
+		// Nothing gates this, so every new contact with a "tractor" plays the horn again.
+		if (colllision.gameObject.tag == "tractor") 
+		{		
+			hornSoundPlayer.PlayOneShot(hornSound, 1F);
+			// Invoke finds the method by name, so renaming traficCol breaks the call without a
+			// compile error.
+			Invoke ("traficCol", 0.4F);
+		}
+	}
+	public void traficCol()
+	{
+	}
+	IEnumerator waittoStartVehicle() {
+		yield return new WaitForSeconds(2);	
+	}
+}
