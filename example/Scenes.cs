@@ -69,7 +69,7 @@ public static class Scenes
 		traffic.hornSoundPlayer = rickshaw.AddComponent<AudioSource>();
 		traffic.hornSound = new AudioClip { name = "horn" };
 		traffic.levelfaild = failed;
-		rickshaw.AddComponent<obect_failed>();
+		rickshaw.AddComponent<obect_failed>().levelfaild = failed;
 		Add<Tyer_script>("Wheel1");
 		Add<Tyer_script>("Wheel2");
 		Add<Camera>("Main Camera", tag: "MainCamera");

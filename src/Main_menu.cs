@@ -15,8 +15,7 @@ public class Main_menu : MonoBehaviour {
 
 
 	/// <summary>
-	/// y holds the mode (1 city, 2 village) after Mode1 or Mode2, but the colour buttons also write
-	/// 1 to 3 into it.
+	/// y holds the mode (1 city, 2 village) after Mode1 or Mode2; the colour buttons write z.
 	/// </summary>
 	public static int y;
 
@@ -110,7 +109,7 @@ public class Main_menu : MonoBehaviour {
 	/// </summary>
 	public void Next1 ()
 	{
-		y=1;
+		z=1;
 		tuk.mainTexture = red;
 		N1.SetActive (false); 	
 		N2.SetActive (true);
@@ -119,7 +118,7 @@ public class Main_menu : MonoBehaviour {
 	}
 	public void Next2 ()
 	{ 
-		y=2;
+		z=2;
 		tuk.mainTexture = yellow; 
 		P1.SetActive (false);
 		P2.SetActive (true);
@@ -128,7 +127,7 @@ public class Main_menu : MonoBehaviour {
 
 	public void Prv1 ()
 	{
-		y=3;
+		z=3;
 		tuk.mainTexture = blue; 
 		N1.SetActive (true);
 		N2.SetActive (false); 
@@ -137,7 +136,7 @@ public class Main_menu : MonoBehaviour {
 	}
 	public void Prv2 ()
 	{ 
-		y=1;
+		z=1;
 		tuk.mainTexture = red; 
 		N2.SetActive (true); 
 		P1.SetActive (true);

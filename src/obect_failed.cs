@@ -3,6 +3,7 @@ using System.Collections;
 
 public class obect_failed : MonoBehaviour {
 
+	public GameObject       levelfaild;
 	int triggerState=1;
 
  	void Start () {
@@ -25,6 +26,7 @@ public class obect_failed : MonoBehaviour {
 	}
 	public void traficCol()
 	{
+		levelfaild.SetActive(true);
 	}
 	IEnumerator waittoStartVehicle() {
 		yield return new WaitForSeconds(1);	

@@ -20,6 +20,7 @@ public class trafficControl : MonoBehaviour {
 	}
 	public void traficCol()
 	{
+		levelfaild.SetActive(true);
 	}
 	IEnumerator waittoStartVehicle() {
 		yield return new WaitForSeconds(2);	

@@ -19,9 +19,7 @@ public class droppassangers : MonoBehaviour {
 			StartCoroutine(Wait());
 
 
-		}
-		// Runs for any entering collider, which must carry a Rigidbody; it is frozen and driving
-		// is disabled.
+		// Only the player drops the passengers: it is frozen and driving is disabled.
 		OtherCollider = other;
 		
 		OtherCollider.gameObject.GetComponent<Rigidbody>().isKinematic=true;
@@ -41,7 +39,7 @@ public class droppassangers : MonoBehaviour {
 		dummycam.GetComponent<Camera>().enabled =true;
 		
 		maincam.GetComponent<Camera>().enabled =false;
-		
+		}
 	}
 	
 		/// <summary>
