@@ -1,10 +1,11 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
 public class Jobs : Play
 {
 	[Fact]
-	public void MenuPathLoadsTheLevelPickedOnItsMarker()
+	public void MenuPathStartsTheLevelPickedOnItsMarker()
 	{
 		Start("Main_menu", "click Main_menu.play", "click Main_menu.TukSelection", "click Main_menu.Mode1", "click Main_menu.Level 2", "wait 1.9");
 		Assert.Equal((0, 2, 2), (Engine.level, Main_menu.levelnum, PlayerPrefs.GetInt("Levels")));
@@ -72,5 +73,180 @@ public class Jobs : Play
 			Assert.Equal((true, true), (O(n).GetComponent<SWS.splineMove>().enabled, O(n).GetComponent<Animator>().enabled));
 		Assert.True(O("DropMesh2").GetComponent<SkinnedMeshRenderer>().enabled);
 		Assert.False(Shown("Seated1") || Shown("Drop"));
+	}
+
+	[Fact]
+	public void BackButtonsGoBackOnePanelWithAnInterstitial()
+	{
+		Start("Main_menu", "click Main_menu.play", "click Main_menu.TukSelection", "click Main_menu.Mode2", "click Main_menu.back4");
+		Assert.Equal((true, false), (Shown("Mode"), Shown("Village")));
+		Type("click Main_menu.Mode1", "click Main_menu.back3");
+		Assert.Equal((true, false), (Shown("Mode"), Shown("City")));
+		Type("click Main_menu.back2");
+		Assert.Equal((true, false), (Shown("Rickshaw selection"), Shown("Mode")));
+		Type("click Main_menu.back1");
+		Assert.Equal((true, false), (Shown("Main menu"), Shown("Rickshaw selection")));
+		Assert.Equal(4, Regex.Matches(output.ToString(), "interstitial 0 shown").Count);
+	}
+
+	[Fact]
+	public void MoreRatePrivacyOpenTheirAddressesAndQuitEndsTheRun()
+	{
+		Start("Main_menu", "click Main_menu.More", "click Main_menu.Rate", "click Main_menu.Privacy", "click Main_menu.Quit");
+		Assert.Equal("open https://store.example/dev?id=0000000000000000000\nopen https://store.example/dev?id=com.example.rickshawsim\nopen https://privacy.example/\nquit\n",
+			output.ToString().ReplaceLineEndings("\n"));
+		Assert.True(Engine.quit);
+	}
+
+	[Fact]
+	public void NextReturnsToTheModesLevelListAndHomeToTheMainMenu()
+	{
+		Game(1, "click Game_UI.Next");
+		Assert.Equal((0, true), (Engine.level, Shown("City")));
+		Type("click Main_menu.back3", "click Main_menu.Mode2", "click Main_menu.Level 1", "wait 2", "click Game_UI.Next");
+		Assert.Equal((0, true, false), (Engine.level, Shown("Village"), Shown("City")));
+		Type("click Main_menu.Level 1", "wait 2", "click Game_UI.Home");
+		Assert.Equal((0, true, false), (Engine.level, Shown("Main menu"), Shown("Village")));
+	}
+
+	[Fact]
+	public void StoredClicknextOpensTheCityListOnce()
+	{
+		PlayerPrefs.SetInt("clicknext", 1);
+		Start("Main_menu");
+		Assert.Equal((false, true, 0), (Shown("Main menu"), Shown("City"), PlayerPrefs.GetInt("clicknext")));
+	}
+
+	[Fact]
+	public void TimerCountsDownTheLevelsTimeThenFails()
+	{
+		Game(3, "wait 0.02");
+		Assert.Equal("01:49", O("Timer").GetComponent<UnityEngine.UI.Text>().text);
+		Type("wait 109.9");
+		Assert.False(Shown("Failed"));
+		Type("wait 0.1");
+		Assert.Equal((true, 0.01f, 0f), (Shown("Failed"), Time.timeScale, AudioListener.volume));
+	}
+
+	[Fact]
+	public void PauseResumeAndRestart()
+	{
+		Game(1, "click Game_UI.Pause");
+		Assert.Equal((true, 0.00001f, 0f), (Shown("Pause"), Time.timeScale, AudioListener.volume));
+		Type("click Game_UI.Resume");
+		Assert.Equal((false, 1f, 1f), (Shown("Pause"), Time.timeScale, AudioListener.volume));
+		var before = O("Rickshaw");
+		Type("click Game_UI.Resart");
+		Assert.Equal(1, Engine.level);
+		Assert.NotSame(before, O("Rickshaw"));
+	}
+
+	static bool Walking(string name) => O(name).GetComponent<SWS.splineMove>().enabled && O(name).GetComponent<Animator>().enabled;
+	static bool Filming(string camera) => O(camera).GetComponent<Camera>().enabled;
+
+	[Fact]
+	public void PlayerPicksUpThePassengers()
+	{
+		Game(1, "enter Pickup Car", "wait 3");
+		Assert.Equal((true, true, false), (Shown("Particle"), Shown("Pickup"), Filming("Dummy Camera")));
+		Type("enter Pickup");
+		Assert.Equal((true, true, false, false), (O("Rickshaw").GetComponent<Rigidbody>().isKinematic, Filming("Dummy Camera"), Filming("Main Camera"), Shown("Particle")));
+		Type("wait 3");
+		Assert.Equal((true, true, false), (Walking("Pick1"), Walking("Pick2"), Shown("Pickup")));
+		Type("click startrccafterpick.picked");
+		Assert.True(Shown("Fade"));
+		Type("wait 2");
+		Assert.Equal((false, false, false), (Shown("Pick1"), Shown("Pick2"), O("Rickshaw").GetComponent<Rigidbody>().isKinematic));
+		Assert.Equal((true, false), (Filming("Main Camera"), Filming("Dummy Camera")));
+		Assert.Equal((true, true, false), (Shown("Seated1"), Shown("Seated2"), Shown("Fade")));
+	}
+
+	[Fact]
+	public void LevelCompleteScoresUnlocksShowsAnAdThenThePanel()
+	{
+		Game(4, "click LevelComplete.LevelCmplte");
+		Assert.Equal((200, 4), (PlayerPrefs.GetInt("Secore"), PlayerPrefs.GetInt("Unlock")));
+		Assert.Contains("interstitial 0 shown", output.ToString());
+		Type("wait 1.98");
+		Assert.False(Shown("Complete"));
+		Type("wait 0.02");
+		Assert.Equal((true, 0.1f), (Shown("Complete"), Time.timeScale));
+	}
+
+	[Fact]
+	public void NoAdWhenAdsAreRemovedAndNoUnlockOutsideLevels1To20()
+	{
+		Game(1);
+		PlayerPrefs.SetInt("remove_ads", 1);
+		PlayerPrefs.SetInt("Levels", 21);
+		Type("click LevelComplete.LevelCmplte");
+		Assert.Equal((200, 0), (PlayerPrefs.GetInt("Secore"), PlayerPrefs.GetInt("Unlock")));
+		Assert.DoesNotContain("interstitial", output.ToString());
+	}
+
+	[Fact]
+	public void CarPausesWhileThePlayerIsInItsZone()
+	{
+		Game(1, "enter CarZone Tractor");
+		var car = O("Car").GetComponent<SWS.splineMove>();
+		Assert.False(car.paused);
+		Type("enter CarZone");
+		Assert.True(car.paused);
+		Type("exit CarZone");
+		Assert.False(car.paused);
+	}
+
+	[Fact]
+	public void WheelsTurnEightDegreesAFrame()
+	{
+		Game(1, "wait 0.04");
+		Assert.Equal(16, O("Wheel1").transform.rotation.eulerAngles.x, 2);
+		Assert.Equal(16, O("Wheel2").transform.rotation.eulerAngles.x, 2);
+	}
+
+	[Fact]
+	public void HintTypesOneMoreLetterEachDelay()
+	{
+		Game(1);
+		var hint = O("Hint").GetComponent<UnityEngine.UI.Text>();
+		Assert.Equal("", hint.text);
+		Type("wait 0.1");
+		Assert.Equal("P", hint.text);
+		Type("wait 2.1");
+		Assert.Equal("Pick up the passengers", hint.text);
+	}
+
+	[Fact]
+	public void MyMenuLoadsTheLevelPickedOnItsMarker()
+	{
+		Start("My_menu", "click My_menu.Play", "click My_menu.Back");
+		Assert.Equal((true, false), (Shown("Main menu"), Shown("Level selection")));
+		Type("click My_menu.Play", "click My_menu.level8", "wait 1.98");
+		Assert.Equal((8, 0, true), (My_menu.levelno, Engine.level, Shown("Loading")));
+		Type("wait 0.02");
+		Assert.Equal((1, true, false), (Engine.level, Shown("Level 8"), Shown("Road barrier 1")));
+		Assert.Equal(O("Marker 8").transform.position, O("Player").transform.position);
+		Assert.Equal(O("Marker 8").transform.rotation, O("Player").transform.rotation);
+	}
+
+	[Fact]
+	public void SplashLoadsTheGameSceneUnchangedAndPrivacyOpens()
+	{
+		Start("My_menu", "click FirstScene.Privacy", "click FirstScene.load", "wait 2.98");
+		Assert.Contains("open https://privacy.example", output.ToString());
+		Assert.Equal((0, true), (Engine.level, Shown("Splash")));
+		Type("wait 0.02");
+		Assert.Equal(1, Engine.level);
+		Assert.DoesNotContain(Engine.objects, o => o.activeSelf && (o.name.StartsWith("Level") || o.name.StartsWith("Road")));
+		Assert.Equal(new Vector3(), O("Player").transform.position);
+	}
+
+	[Fact]
+	public void LevelTenAlsoShowsTheRoadBarriers()
+	{
+		My_menu.levelno = 10;
+		Start("My_menu", "click FirstScene.load", "wait 3");
+		Assert.Equal((true, true, true), (Shown("Level 10"), Shown("Road barrier 1"), Shown("Road barrier 2")));
+		Assert.Equal(O("Marker 10").transform.position, O("Player").transform.position);
 	}
 }
