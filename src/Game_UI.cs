@@ -91,7 +91,7 @@ public class Game_UI : MonoBehaviour {
 		{ }
 	
 		Application.LoadLevel(1);
-		AudioListener.volume = 0;
+		AudioListener.volume = 1;
 	}
 
 	public void key () 

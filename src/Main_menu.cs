@@ -40,6 +40,7 @@ public class Main_menu : MonoBehaviour {
 		// Returning through Game_UI.Next reopens the level list for the mode held in y.
 		if(Game_UI.x==1)
 		{
+			Mainmenu.SetActive (false);
 			if(y==1)
 			{
 				City.SetActive(true);

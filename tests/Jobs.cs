@@ -136,8 +136,8 @@ public class Jobs : Play
 		Type("click Game_UI.Resume");
 		Assert.Equal((false, 1f, 1f), (Shown("Pause"), Time.timeScale, AudioListener.volume));
 		var before = O("Rickshaw");
-		Type("click Game_UI.Resart");
-		Assert.Equal(1, Engine.level);
+		Type("click Game_UI.Pause", "click Game_UI.Resart");
+		Assert.Equal((1, 1f, 1f), (Engine.level, Time.timeScale, AudioListener.volume));
 		Assert.NotSame(before, O("Rickshaw"));
 	}
 

@@ -30,6 +30,7 @@ namespace SWS
 			
 			
 			Timer -= Time.deltaTime;
+			if(Timer<0) Timer=0;
 			int minutes = Mathf.FloorToInt(Timer/60);
 			// With 125.7 seconds left: minutes 2, seconds 5, shown as 02:05.
 			int seconds = Mathf.FloorToInt(Timer - minutes*60);
