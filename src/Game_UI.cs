@@ -17,7 +17,7 @@ public class Game_UI : MonoBehaviour {
 	int a;
 	public bool True;
 	
-	public static int x;
+	public static int clicknext;
 	// Use this for initialization
 	void Start () 
 	{
@@ -27,15 +27,15 @@ public class Game_UI : MonoBehaviour {
 		}else
 		{ }
 
-		// Main_menu.z picks the shared material's texture: 1 red, 2 blue, 3 white; any other value
-		// keeps the current texture.
-		if(Main_menu.z==1)
+		// Main_menu.colornum picks the shared material's texture: 1 red, 2 blue, 3 White, which hold
+		// the menu's red, yellow and blue; any other value keeps the current texture.
+		if(Main_menu.colornum==1)
 		{
 			truck.mainTexture=red;
-		}else if(Main_menu.z==2)
+		}else if(Main_menu.colornum==2)
 		{
 			truck.mainTexture=blue;
-		}else if(Main_menu.z==3)
+		}else if(Main_menu.colornum==3)
 		{
 			truck.mainTexture=White;
 		}
@@ -43,7 +43,7 @@ public class Game_UI : MonoBehaviour {
 
 	public void Home () 
 	{
-	x=0;
+	clicknext=0;
 
 		Application.LoadLevel(0);
 		AudioListener.volume = 1;
@@ -55,8 +55,8 @@ public class Game_UI : MonoBehaviour {
 	public void Next () 
 	{
 		Application.LoadLevel(0);
-		// Main_menu.Start reads x as 1 to reopen the city or village level list.
-		x=1;
+		// Main_menu.Start reads clicknext as 1 to reopen the city or village level list.
+		clicknext=1;
 	}
 
 	public void Pause () 

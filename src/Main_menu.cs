@@ -15,11 +15,12 @@ public class Main_menu : MonoBehaviour {
 
 
 	/// <summary>
-	/// y holds the mode (1 city, 2 village) after Mode1 or Mode2; the colour buttons write z.
+	/// modenum holds the mode (1 city, 2 village) after Mode1 or Mode2; the colour buttons write
+	/// colornum (1 red, 2 yellow, 3 blue).
 	/// </summary>
-	public static int y;
+	public static int modenum;
 
-	public static int z;
+	public static int colornum;
 	public GameObject Mainmenu;
 	public GameObject tukselection;
 	public GameObject City;
@@ -37,14 +38,14 @@ public class Main_menu : MonoBehaviour {
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
 	x=0;
-		// Returning through Game_UI.Next reopens the level list for the mode held in y.
-		if(Game_UI.x==1)
+		// Returning through Game_UI.Next reopens the level list for the mode held in modenum.
+		if(Game_UI.clicknext==1)
 		{
 			Mainmenu.SetActive (false);
-			if(y==1)
+			if(modenum==1)
 			{
 				City.SetActive(true);
-			}if(y==2)
+			}if(modenum==2)
 			{
 				village.SetActive(true);
 			}
@@ -75,13 +76,13 @@ public class Main_menu : MonoBehaviour {
 	}
 	public void Mode1 () 
 	{
-		y=1;
+		modenum=1;
 		mode.SetActive (false);
 		City.SetActive (true);
 	}
 	public void Mode2 () 
 	{
-		y=2;
+		modenum=2;
 		mode.SetActive (false);
 		village.SetActive (true);
 	}
@@ -110,7 +111,7 @@ public class Main_menu : MonoBehaviour {
 	/// </summary>
 	public void Next1 ()
 	{
-		z=1;
+		colornum=1;
 		tuk.mainTexture = red;
 		N1.SetActive (false); 	
 		N2.SetActive (true);
@@ -119,7 +120,7 @@ public class Main_menu : MonoBehaviour {
 	}
 	public void Next2 ()
 	{ 
-		z=2;
+		colornum=2;
 		tuk.mainTexture = yellow; 
 		P1.SetActive (false);
 		P2.SetActive (true);
@@ -128,7 +129,7 @@ public class Main_menu : MonoBehaviour {
 
 	public void Prv1 ()
 	{
-		z=3;
+		colornum=3;
 		tuk.mainTexture = blue; 
 		N1.SetActive (true);
 		N2.SetActive (false); 
@@ -137,7 +138,7 @@ public class Main_menu : MonoBehaviour {
 	}
 	public void Prv2 ()
 	{ 
-		z=1;
+		colornum=1;
 		tuk.mainTexture = red; 
 		N2.SetActive (true); 
 		P1.SetActive (true);

@@ -19,7 +19,7 @@ public abstract class Play
 		Console.SetOut(output);
 		(Time.timeScale, AudioListener.volume, Engine.quit) = (1, 1, false);
 		PlayerPrefs.DeleteAll();
-		(Main_menu.levelnum, Main_menu.y, Main_menu.z, Game_UI.x, My_menu.levelno) = (0, 0, 0, 0, 0);
+		(Main_menu.levelnum, Main_menu.modenum, Main_menu.colornum, Game_UI.clicknext, My_menu.levelno) = (0, 0, 0, 0, 0);
 	}
 
 	protected void Start(string build, params string[] commands)
