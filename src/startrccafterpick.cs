@@ -59,7 +59,7 @@ public	GameObject	maincam;
 			
 			// Unfreezing runs once per passenger, so with no passengers the player stays
 			// kinematic.
-			Bus.gameObject.GetComponent<Rigidbody>().isKinematic=false;
+			Bus.GetComponent<Rigidbody>().isKinematic=false;
 
 			
 		}

@@ -7,10 +7,10 @@ public class trafficControl : MonoBehaviour {
 
 	public AudioClip        hornSound;                 // Audio variable: holds a horn sound.
 	public AudioSource      hornSoundPlayer;                 // Audio variable: plays the horn sound.
-	public void OnCollisionEnter(Collision colllision)
+	public void OnCollisionEnter(Collision collision)
 	{
 		// Nothing gates this, so every new contact with a "tractor" plays the horn again.
-		if (colllision.gameObject.tag == "tractor") 
+		if (collision.gameObject.tag == "tractor") 
 		{		
 			hornSoundPlayer.PlayOneShot(hornSound, 1F);
 			// Invoke finds the method by name, so renaming traficCol breaks the call without a

@@ -34,7 +34,7 @@ namespace SWS
 			int minutes = Mathf.FloorToInt(Timer/60);
 			// With 125.7 seconds left: minutes 2, seconds 5, shown as 02:05.
 			int seconds = Mathf.FloorToInt(Timer - minutes*60);
-			TimerText.text = string.Format("{00:00}:{01:00}", minutes, seconds);
+			TimerText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
 			
 			
 			
