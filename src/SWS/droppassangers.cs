@@ -25,12 +25,11 @@ public class droppassangers : MonoBehaviour {
 		OtherCollider.gameObject.GetComponent<Rigidbody>().isKinematic=true;
 		Bus.GetComponent<RCC_CarControllerV3>().enabled = false;
 		//first assign variable to the objects..............
-		
+		// Passengers are looked up here, before Wait reads them two seconds later.
 		passangers = GameObject.FindGameObjectsWithTag("droppassanger");
 		
 		maincam = GameObject.FindGameObjectWithTag("MainCamera");
 		
-		// Passengers are looked up here, before Wait reads them two seconds later.
 		dummycam = GameObject.FindGameObjectWithTag("dummycam");
 		//................end assign....................................
 		
@@ -72,10 +71,10 @@ public class droppassangers : MonoBehaviour {
 		
 		
 		
-		foreach(GameObject MEsh1  in skinnedmesh)
+		foreach(GameObject mesh  in skinnedmesh)
 			
 		{
-			MEsh1.GetComponent<SkinnedMeshRenderer>().enabled=true;
+			mesh.GetComponent<SkinnedMeshRenderer>().enabled=true;
 			
 			
 			this.gameObject.SetActive(false);
