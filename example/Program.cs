@@ -23,17 +23,17 @@ public static class Host
 
 	public static void Run(string line)
 	{
-		var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0)
+		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0)
 			return;
-		if (w[0] == "click" && w.Length > 1)
-			Click(w[1], w.Length > 2 && int.TryParse(w[2], out var n) ? new object[] { n } : new object[0]);
-		else if ((w[0] == "enter" || w[0] == "exit" || w[0] == "hit") && w.Length > 1)
-			Touch(w[0], w[1], w.Length > 2 ? Find(w[2]) : GameObject.FindGameObjectWithTag("Player"));
-		else if (w[0] == "wait" && w.Length > 1 && double.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var s))
-			for (int i = 0; i < Math.Round(s * 50) && !Engine.quit; i++)
+		if (words[0] == "click" && words.Length > 1)
+			Click(words[1], words.Length > 2 && int.TryParse(words[2], out var n) ? new object[] { n } : new object[0]);
+		else if ((words[0] == "enter" || words[0] == "exit" || words[0] == "hit") && words.Length > 1)
+			Touch(words[0], words[1], words.Length > 2 ? Find(words[2]) : GameObject.FindGameObjectWithTag("Player"));
+		else if (words[0] == "wait" && words.Length > 1 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
+			for (int i = 0; i < Math.Round(seconds * 50) && !Engine.quit; i++)
 				Engine.Frame(0.02f);
-		else if (w[0] == "show")
+		else if (words[0] == "show")
 			Show();
 		else
 			Console.WriteLine("unknown command: " + line);
@@ -45,9 +45,9 @@ public static class Host
 	/// <summary>A button or an inspector event: the public method of the scene's component of that type.</summary>
 	static void Click(string target, object[] args)
 	{
-		var t = target.Split('.');
-		var c = Engine.objects.SelectMany(o => o.components).FirstOrDefault(c => c.GetType().Name == t[0]);
-		if (t.Length != 2 || c == null || !Engine.Call(c, t[1], args))
+		var parts = target.Split('.');
+		var c = Engine.objects.SelectMany(o => o.components).FirstOrDefault(c => c.GetType().Name == parts[0]);
+		if (parts.Length != 2 || c == null || !Engine.Call(c, parts[1], args))
 			Console.WriteLine("no such button: " + target);
 	}
 
