@@ -14,8 +14,8 @@ public class Jobs : Play
 		Assert.Equal(1, Engine.level);
 		Assert.True(Shown("Level 2"));
 		Assert.False(Shown("Level 1"));
-		Assert.Equal(O("Marker 2").transform.position, O("Rickshaw").transform.position);
-		Assert.Equal(O("Marker 2").transform.rotation, O("Rickshaw").transform.rotation);
+		Assert.Equal(Find("Marker 2").transform.position, Find("Rickshaw").transform.position);
+		Assert.Equal(Find("Marker 2").transform.rotation, Find("Rickshaw").transform.rotation);
 	}
 
 	[Fact]
@@ -49,7 +49,7 @@ public class Jobs : Play
 		Assert.False(Shown("Failed"));
 		Type("wait 0.02");
 		Assert.True(Shown("Failed"));
-		O("Failed").SetActive(false);
+		Find("Failed").SetActive(false);
 		Type("enter Straw", "wait 0.2");
 		Assert.False(Shown("Failed"));
 	}
@@ -58,20 +58,20 @@ public class Jobs : Play
 	public void OnlyThePlayerDropsThePassengers()
 	{
 		Game(1, "enter Drop Car", "wait 2");
-		Assert.False(O("Car").GetComponent<Rigidbody>().isKinematic);
-		Assert.True(O("Rickshaw").GetComponent<RCC_CarControllerV3>().enabled);
-		Assert.True(O("Main Camera").GetComponent<Camera>().enabled);
+		Assert.False(Find("Car").GetComponent<Rigidbody>().isKinematic);
+		Assert.True(Find("Rickshaw").GetComponent<RCC_CarControllerV3>().enabled);
+		Assert.True(Find("Main Camera").GetComponent<Camera>().enabled);
 		Assert.True(Shown("Drop"));
 		Type("enter Drop");
-		Assert.True(O("Rickshaw").GetComponent<Rigidbody>().isKinematic);
-		Assert.False(O("Rickshaw").GetComponent<RCC_CarControllerV3>().enabled);
-		Assert.Equal((true, false), (O("Dummy Camera").GetComponent<Camera>().enabled, O("Main Camera").GetComponent<Camera>().enabled));
+		Assert.True(Find("Rickshaw").GetComponent<Rigidbody>().isKinematic);
+		Assert.False(Find("Rickshaw").GetComponent<RCC_CarControllerV3>().enabled);
+		Assert.Equal((true, false), (Find("Dummy Camera").GetComponent<Camera>().enabled, Find("Main Camera").GetComponent<Camera>().enabled));
 		Type("wait 1.98");
-		Assert.False(O("Drop1").GetComponent<Animator>().enabled);
+		Assert.False(Find("Drop1").GetComponent<Animator>().enabled);
 		Type("wait 0.02");
 		foreach (var n in new[] { "Drop1", "Drop2" })
-			Assert.Equal((true, true), (O(n).GetComponent<SWS.splineMove>().enabled, O(n).GetComponent<Animator>().enabled));
-		Assert.True(O("DropMesh2").GetComponent<SkinnedMeshRenderer>().enabled);
+			Assert.Equal((true, true), (Find(n).GetComponent<SWS.splineMove>().enabled, Find(n).GetComponent<Animator>().enabled));
+		Assert.True(Find("DropMesh2").GetComponent<SkinnedMeshRenderer>().enabled);
 		Assert.False(Shown("Seated1") || Shown("Drop"));
 	}
 
@@ -121,7 +121,7 @@ public class Jobs : Play
 	public void TimerCountsDownTheLevelsTimeThenFails()
 	{
 		Game(3, "wait 0.02");
-		Assert.Equal("01:49", O("Timer").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal("01:49", Find("Timer").GetComponent<UnityEngine.UI.Text>().text);
 		Type("wait 109.9");
 		Assert.False(Shown("Failed"));
 		Type("wait 0.1");
@@ -135,14 +135,14 @@ public class Jobs : Play
 		Assert.Equal((true, 0.00001f, 0f), (Shown("Pause"), Time.timeScale, AudioListener.volume));
 		Type("click Game_UI.Resume");
 		Assert.Equal((false, 1f, 1f), (Shown("Pause"), Time.timeScale, AudioListener.volume));
-		var before = O("Rickshaw");
+		var before = Find("Rickshaw");
 		Type("click Game_UI.Pause", "click Game_UI.Resart");
 		Assert.Equal((1, 1f, 1f), (Engine.level, Time.timeScale, AudioListener.volume));
-		Assert.NotSame(before, O("Rickshaw"));
+		Assert.NotSame(before, Find("Rickshaw"));
 	}
 
-	static bool Walking(string name) => O(name).GetComponent<SWS.splineMove>().enabled && O(name).GetComponent<Animator>().enabled;
-	static bool Filming(string camera) => O(camera).GetComponent<Camera>().enabled;
+	static bool Walking(string name) => Find(name).GetComponent<SWS.splineMove>().enabled && Find(name).GetComponent<Animator>().enabled;
+	static bool Filming(string camera) => Find(camera).GetComponent<Camera>().enabled;
 
 	[Fact]
 	public void PlayerPicksUpThePassengers()
@@ -150,13 +150,13 @@ public class Jobs : Play
 		Game(1, "enter Pickup Car", "wait 3");
 		Assert.Equal((true, true, false), (Shown("Particle"), Shown("Pickup"), Filming("Dummy Camera")));
 		Type("enter Pickup");
-		Assert.Equal((true, true, false, false), (O("Rickshaw").GetComponent<Rigidbody>().isKinematic, Filming("Dummy Camera"), Filming("Main Camera"), Shown("Particle")));
+		Assert.Equal((true, true, false, false), (Find("Rickshaw").GetComponent<Rigidbody>().isKinematic, Filming("Dummy Camera"), Filming("Main Camera"), Shown("Particle")));
 		Type("wait 3");
 		Assert.Equal((true, true, false), (Walking("Pick1"), Walking("Pick2"), Shown("Pickup")));
 		Type("click startrccafterpick.picked");
 		Assert.True(Shown("Fade"));
 		Type("wait 2");
-		Assert.Equal((false, false, false), (Shown("Pick1"), Shown("Pick2"), O("Rickshaw").GetComponent<Rigidbody>().isKinematic));
+		Assert.Equal((false, false, false), (Shown("Pick1"), Shown("Pick2"), Find("Rickshaw").GetComponent<Rigidbody>().isKinematic));
 		Assert.Equal((true, false), (Filming("Main Camera"), Filming("Dummy Camera")));
 		Assert.Equal((true, true, false), (Shown("Seated1"), Shown("Seated2"), Shown("Fade")));
 	}
@@ -188,7 +188,7 @@ public class Jobs : Play
 	public void CarPausesWhileThePlayerIsInItsZone()
 	{
 		Game(1, "enter CarZone Tractor");
-		var car = O("Car").GetComponent<SWS.splineMove>();
+		var car = Find("Car").GetComponent<SWS.splineMove>();
 		Assert.False(car.paused);
 		Type("enter CarZone");
 		Assert.True(car.paused);
@@ -200,15 +200,15 @@ public class Jobs : Play
 	public void WheelsTurnEightDegreesAFrame()
 	{
 		Game(1, "wait 0.04");
-		Assert.Equal(16, O("Wheel1").transform.rotation.eulerAngles.x, 2);
-		Assert.Equal(16, O("Wheel2").transform.rotation.eulerAngles.x, 2);
+		Assert.Equal(16, Find("Wheel1").transform.rotation.eulerAngles.x, 2);
+		Assert.Equal(16, Find("Wheel2").transform.rotation.eulerAngles.x, 2);
 	}
 
 	[Fact]
 	public void HintTypesOneMoreLetterEachDelay()
 	{
 		Game(1);
-		var hint = O("Hint").GetComponent<UnityEngine.UI.Text>();
+		var hint = Find("Hint").GetComponent<UnityEngine.UI.Text>();
 		Assert.Equal("", hint.text);
 		Type("wait 0.1");
 		Assert.Equal("P", hint.text);
@@ -225,8 +225,8 @@ public class Jobs : Play
 		Assert.Equal((8, 0, true), (My_menu.levelno, Engine.level, Shown("Loading")));
 		Type("wait 0.02");
 		Assert.Equal((1, true, false), (Engine.level, Shown("Level 8"), Shown("Road barrier 1")));
-		Assert.Equal(O("Marker 8").transform.position, O("Player").transform.position);
-		Assert.Equal(O("Marker 8").transform.rotation, O("Player").transform.rotation);
+		Assert.Equal(Find("Marker 8").transform.position, Find("Player").transform.position);
+		Assert.Equal(Find("Marker 8").transform.rotation, Find("Player").transform.rotation);
 	}
 
 	[Fact]
@@ -238,7 +238,7 @@ public class Jobs : Play
 		Type("wait 0.02");
 		Assert.Equal(1, Engine.level);
 		Assert.DoesNotContain(Engine.objects, o => o.activeSelf && (o.name.StartsWith("Level") || o.name.StartsWith("Road")));
-		Assert.Equal(new Vector3(), O("Player").transform.position);
+		Assert.Equal(new Vector3(), Find("Player").transform.position);
 	}
 
 	[Fact]
@@ -247,6 +247,6 @@ public class Jobs : Play
 		My_menu.levelno = 10;
 		Start("My_menu", "click FirstScene.load", "wait 3");
 		Assert.Equal((true, true, true), (Shown("Level 10"), Shown("Road barrier 1"), Shown("Road barrier 2")));
-		Assert.Equal(O("Marker 10").transform.position, O("Player").transform.position);
+		Assert.Equal(Find("Marker 10").transform.position, Find("Player").transform.position);
 	}
 }

@@ -41,6 +41,6 @@ public abstract class Play
 		Type(commands);
 	}
 
-	protected static GameObject O(string name) => Engine.objects.First(o => o.name == name);
-	protected static bool Shown(string name) => O(name).activeSelf;
+	protected static GameObject Find(string name) => Engine.objects.First(o => o.name == name);
+	protected static bool Shown(string name) => Find(name).activeSelf;
 }
