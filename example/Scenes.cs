@@ -1,5 +1,5 @@
-// The inspector's wiring in code: the scenes of the two builds of ../shared/JOBS.md, each object
-// named as there and every field that a script reads set.
+// The inspector's wiring in code: the scenes of the two builds, Main_menu and My_menu, with every
+// field that a script reads set.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
